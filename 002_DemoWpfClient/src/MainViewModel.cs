@@ -74,15 +74,15 @@ namespace DemoWpfClient
             ImportExcel(dir);
 
             MsgTypes = new ObservableCollection<MsgType>(new[] {
-                MsgType.Normal, MsgType.InputMessage, MsgType.Warning, MsgType.Job
+                MsgType.Message, MsgType.Input, MsgType.InfoOnly, MsgType.OkNo
             });
             // Set after MsgTypes is filled, so the initial selection is one of the listed items.
-            SelectedMsgType = MsgType.Normal;
+            SelectedMsgType = MsgType.Message;
 
 
             MsgStyles = new ObservableCollection<MsgStyle>(
-                new[] { MsgStyle.OkCancel, MsgStyle.OkCancelAbort, MsgStyle.SaveDiscard,
-                 MsgStyle.SaveDiscardAbort, MsgStyle.YesNo, MsgStyle.YesNoCancel }
+                new[] { MsgStyle.OkOnly, MsgStyle.OkCancel, MsgStyle.AbortRetryIgnore,
+                 MsgStyle.YesNoCancel, MsgStyle.YesNo, MsgStyle.RetryCancel }
             );
             SelectedMsgStyle = MsgStyle.OkCancel;
 
@@ -435,7 +435,7 @@ namespace DemoWpfClient
             this.MTMVersion = version.Item1;
             this.CNCApiVersion = version.Item2;
             this.NCGageVersion = version.Item3;
-            ExecuteStatus = CommandStatus.Unknown.ToString("G");
+            ExecuteStatus = CommandStatus.ToDo.ToString("G");
 
             this.CNCType = await _client.GetCNCType();
             this.CNCModel = await _client.GetCNCModel();
@@ -480,7 +480,7 @@ namespace DemoWpfClient
 
         private void OnDisconnect()
         {
-            ExecuteStatus = CommandStatus.Unknown.ToString("G");
+            ExecuteStatus = CommandStatus.ToDo.ToString("G");
             if (_client != null)
             {
                 _client.Close();
@@ -527,7 +527,7 @@ namespace DemoWpfClient
                 Console.WriteLine($"Failed to send message. MessageText cannot be empty");
                 return;
             }
-            if (msgType == MsgType.InputMessage && string.IsNullOrEmpty(MsgInputName))
+            if (msgType == MsgType.Input && string.IsNullOrEmpty(MsgInputName))
             {
                 Console.WriteLine("Failed to send message. MessageText input cannot be empty");
                 return;
@@ -652,7 +652,7 @@ namespace DemoWpfClient
             dialog.Filter = "All Files (*.*)|*.*";
             if (dialog.ShowDialog() == true)
             {
-                var ret = await _client.UploadFileAsync(dialog.FileName, this.TargetPath, true, UploadFileTypes.Macro);
+                var ret = await _client.UploadFileAsync(dialog.FileName, this.TargetPath, true, UploadFileTypes.CncMacro);
                 // An empty return means the upload succeeded; any text is the error.
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
@@ -792,7 +792,7 @@ namespace DemoWpfClient
             _readSamplingCts = new CancellationTokenSource();
             _readSamplingTask = Task.Run(() =>
             {
-                ReadSampling(_cancellationTokenSource.Token);
+                ReadSampling(_readSamplingCts.Token);
             });
             await _readSamplingTask;
         }
@@ -1006,7 +1006,7 @@ namespace DemoWpfClient
 
             // Edge and posture are fixed at 1 here, unlike OnGetToolOffset, which uses the bound
             // values.
-            var toolOffset1 = await _client.GetToolOffset(offsetNo1.ToString(), Garrolor.MTM.V1.ToolTableType.OSPLatheTool, 1, 1, (uint)tool.TurrentNo);
+            var toolOffset1 = await _client.GetToolOffset(offsetNo1.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurrentNo);
 
             toolOffset1.ForEach(s =>
             {
@@ -1031,18 +1031,18 @@ namespace DemoWpfClient
                 {
                     OffsetNo1WearZA = s.ToolOffsetValue.ToString();
                 }
-                if ("OSPLatheToolSetX".Equals(s.ToolOffsetType))
+                if ("OSPLatheNoseRX".Equals(s.ToolOffsetType))
                 {
                     OffsetNo1NoseXA = s.ToolOffsetValue.ToString();
                 }
-                if ("OSPLatheToolSetX".Equals(s.ToolOffsetType))
+                if ("OSPLatheNoseRZ".Equals(s.ToolOffsetType))
                 {
                     OffsetNo1NoseZA = s.ToolOffsetValue.ToString();
                 }
             });
 
 
-            var toolOffset2 = await _client.GetToolOffset(offsetNo2.ToString(), Garrolor.MTM.V1.ToolTableType.OSPLatheTool, 1, 1, (uint)tool.TurrentNo);
+            var toolOffset2 = await _client.GetToolOffset(offsetNo2.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurrentNo);
 
             toolOffset2.ForEach(s =>
             {
@@ -1067,11 +1067,11 @@ namespace DemoWpfClient
                 {
                     OffsetNo2WearZA = s.ToolOffsetValue.ToString();
                 }
-                if ("OSPLatheToolSetX".Equals(s.ToolOffsetType))
+                if ("OSPLatheNoseRX".Equals(s.ToolOffsetType))
                 {
                     OffsetNo2NoseXA = s.ToolOffsetValue.ToString();
                 }
-                if ("OSPLatheToolSetX".Equals(s.ToolOffsetType))
+                if ("OSPLatheNoseRZ".Equals(s.ToolOffsetType))
                 {
                     OffsetNo2NoseZA = s.ToolOffsetValue.ToString();
                 }
@@ -1231,7 +1231,7 @@ namespace DemoWpfClient
             dialog.Filter = "File Files (*.*)|*.*";
             if (dialog.ShowDialog() == true)
             {
-                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.Capability);
+                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.Xmdf);
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
                     Log("Upload XMDF Error:" + ret);
@@ -1249,7 +1249,7 @@ namespace DemoWpfClient
             dialog.Filter = "PNG Files (*.png)|*.png";
             if (dialog.ShowDialog() == true)
             {
-                var ret = await _client.UploadImagePreviewsAsync(dialog.FileName, ImageTypes.Machine);
+                var ret = await _client.UploadImagePreviewsAsync(dialog.FileName, ImageTypes.Png);
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
                     Log("Upload Image Error:" + ret);
@@ -1269,7 +1269,7 @@ namespace DemoWpfClient
             if (dialog.ShowDialog() == true)
             {
                 // No result is inspected here; the message only marks that the await finished.
-                await _client.UploadPRGPreviews(dialog.FileName, ImageTypes.Machine);
+                await _client.UploadPRGPreviews(dialog.FileName, ImageTypes.Png);
                 Log($"Complete upload Image to Program Area");
             }
         }
@@ -1284,7 +1284,7 @@ namespace DemoWpfClient
             dialog.Filter = "PDF Files (*.pdf)|*.pdf";
             if (dialog.ShowDialog() == true)
             {
-                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.Report);
+                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.PcdReport);
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
                     Log("Upload PCD Report Error:" + ret);
@@ -1303,7 +1303,7 @@ namespace DemoWpfClient
             dialog.Filter = "DAT Files (*.dat)|*.dat";
             if (dialog.ShowDialog() == true)
             {
-                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.Probe);
+                var ret = await _client.UploadFileAsync(dialog.FileName, "", false, UploadFileTypes.Dat);
                 if (!string.IsNullOrWhiteSpace(ret))
                 {
                     Log("Upload Dat File Error:" + ret);
@@ -1356,7 +1356,7 @@ namespace DemoWpfClient
                     }
 
                 }
-                ExecuteStatus = CommandStatus.Unknown.ToString("G");
+                ExecuteStatus = CommandStatus.ToDo.ToString("G");
             }
             catch (Exception ex)
             {
@@ -1391,7 +1391,7 @@ namespace DemoWpfClient
                     Log("Connect First");
                     return;
                 }
-                if (ExecuteStatus == CommandStatus.Executing.ToString("G"))
+                if (ExecuteStatus == CommandStatus.InProcess.ToString("G"))
                 {
                     Log("Move Command is Executing.");
                     return;
@@ -1400,7 +1400,7 @@ namespace DemoWpfClient
                 List<MoveCommand> moveCommands = new List<MoveCommand>();
                 foreach (var mc in MoveCommands)
                 {
-                    mc.Status = CommandStatus.Unknown.ToString("G"); ;
+                    mc.Status = CommandStatus.ToDo.ToString("G"); ;
                     mc.ErrorInfo = string.Empty;
 
                     MoveType moveType = (MoveType)Enum.Parse(typeof(MoveType), mc.MoveType);
@@ -1420,9 +1420,9 @@ namespace DemoWpfClient
 
                 }
                 // Set just before the send so that a second Execute is refused while this batch
-                // runs. If MoveAsync throws, the status stays Executing until Cancel, a reply for
+                // runs. If MoveAsync throws, the status stays InProcess until Cancel, a reply for
                 // the last row's tag, Connect, Disconnect or a successful import resets it.
-                ExecuteStatus = CommandStatus.Executing.ToString("G");
+                ExecuteStatus = CommandStatus.InProcess.ToString("G");
                 await _client.MoveAsync(moveCommands);
             }
             catch (Exception ex)
@@ -1432,12 +1432,12 @@ namespace DemoWpfClient
         }
 
         /// <summary>
-        /// Marks the batch Cancelled before asking the controller, and keeps that status even if
+        /// Marks the batch Error before asking the controller, and keeps that status even if
         /// the request fails. This also lets Execute run again.
         /// </summary>
         private void OnCancel()
         {
-            ExecuteStatus = CommandStatus.Cancelled.ToString("G");
+            ExecuteStatus = CommandStatus.Error.ToString("G");
             var response = _client.CancelMove();
             if (response.IsSuccess)
             {
@@ -1453,7 +1453,7 @@ namespace DemoWpfClient
 
         /// <summary>
         /// Updates the first row whose Tag matches, so with duplicate tags only the first row shows
-        /// the result. A reply carrying the last row's tag marks the whole batch Completed,
+        /// the result. A reply carrying the last row's tag marks the whole batch Success,
         /// whatever status that reply holds.
         /// </summary>
         public void RefreshMoveCommand(MoveResponse response)
@@ -1466,7 +1466,7 @@ namespace DemoWpfClient
             }
             if (response.Tag == MoveCommands.LastOrDefault().Tag)
             {
-                ExecuteStatus = CommandStatus.Completed.ToString("G");
+                ExecuteStatus = CommandStatus.Success.ToString("G");
             }
 
         }

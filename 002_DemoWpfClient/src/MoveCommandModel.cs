@@ -25,9 +25,9 @@ namespace DemoWpfClient
 
         public MoveCommandModel()
         {
-            // New commands start as NotStarted; "G" stores the enum member name, so Status holds
-            // text such as "NotStarted", not a number.
-            this.Status = CommandStatus.NotStarted.ToString("G");
+            // New commands start as ToDo; "G" stores the enum member name, so Status holds
+            // text such as "ToDo", not a number.
+            this.Status = CommandStatus.ToDo.ToString("G");
         }
 
         /// <summary>

@@ -1,0 +1,13 @@
+namespace DemoWpfClient
+{
+    using System.Windows;
+
+    public partial class App : Application
+    {
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            new MainWindow().Show();
+        }
+    }
+}
