@@ -3,6 +3,7 @@ namespace DemoWpfClient
     using System;
     using System.Reflection;
     using System.Windows;
+    using System.Windows.Controls.Primitives;
     using GalaSoft.MvvmLight.Ioc;
 
     public partial class MainWindow : Window
@@ -26,14 +27,29 @@ namespace DemoWpfClient
 
         private void FillMsgTypeComboBox()
         {
+            cboMsgType.ItemsSource = ((MainViewModel)DataContext).MsgTypes;
+            cboMsgType.SetBinding(Selector.SelectedItemProperty, nameof(MainViewModel.SelectedMsgType));
         }
 
         private void FillMsgStyleComboBox()
         {
+            cboMsgStyle.ItemsSource = ((MainViewModel)DataContext).MsgStyles;
+            cboMsgStyle.SetBinding(Selector.SelectedItemProperty, nameof(MainViewModel.SelectedMsgStyle));
         }
 
         private void SetControlsEnable(bool enabled)
         {
+            tabControl1.IsEnabled = enabled;
+        }
+
+        private void OnConnectClick(object sender, RoutedEventArgs e)
+        {
+            this.SetControlsEnable(true);
+        }
+
+        private void OnDisconnectClick(object sender, RoutedEventArgs e)
+        {
+            this.SetControlsEnable(false);
         }
     }
 }
