@@ -1,0 +1,124 @@
+namespace DemoWpfClient.Tests
+{
+    using System.IO;
+    using System.Linq;
+    using Garrolor.MTM.V1;
+    using Xunit;
+    using static ViewModelRunner;
+
+    /// <summary>
+    /// The harmless mistakes the jobs check for: each is logged, and nothing crashes.
+    /// </summary>
+    public class ErrorPathTests
+    {
+        [Fact]
+        public void ConnectingToAPortNobodyListensOnIsLogged()
+        {
+            Run(vm =>
+            {
+                vm.Port = 1;
+                vm.ConnectCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any(i => i.StartsWith("GetAxisInfo failed: ")));
+                Assert.StartsWith("GetVersion failed: ", vm.Infos.First());
+                Assert.Equal(string.Empty, vm.CNCType);
+            }, connect: false);
+        }
+
+        [Fact]
+        public void EmptyMacroAddressIsRefused()
+        {
+            Run(vm =>
+            {
+                vm.ReadMacroCommand.Execute(null);
+                Assert.Equal("Input Macro address First!", vm.Infos.Single());
+            });
+        }
+
+        [Fact]
+        public void UnknownCodesAndNumbersAreReported()
+        {
+            Run(vm =>
+            {
+                vm.WorkoffsetNo = "G99";
+                vm.GetWorkOffsetCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Unknown work offset code G99", vm.Infos.Single());
+
+                vm.ToolOffsetNumber = "99";
+                vm.GetToolOffsetCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Unknown tool offset number 99", vm.Infos.Single());
+
+                vm.Infos.Clear();
+                vm.RotaryAxisName = "Q";
+                vm.ReadRotaryCenterCommand.Execute(null);
+                Assert.Equal("Read Rotary Center Failure: Unknown rotary axis Q", vm.Infos.Single());
+            });
+        }
+
+        [Fact]
+        public void WorkOffsetTextThatIsNoNumberChangesNothing()
+        {
+            Run(vm =>
+            {
+                vm.WorkoffsetNo = "G54";
+                vm.WorkoffsetX = "1";
+                vm.WorkoffsetY = "ten";
+                vm.UpdateWorkOffsetCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Y=ten is no value of an axis of G54", vm.Infos.Single());
+                vm.GetWorkOffsetCommand.Execute(null);
+                WaitFor(() => vm.WorkoffsetY == "0");
+                Assert.Equal("0", vm.WorkoffsetX);
+            });
+        }
+
+        [Fact]
+        public void MissingFileToUploadIsLogged()
+        {
+            Run(vm =>
+            {
+                var missing = Path.Combine(Path.GetTempPath(), "no-such-file.txt");
+                var error = Await(ClientOf(vm).UploadFileAsync(missing, string.Empty, true, UploadFileTypes.CncMacro));
+                Assert.Contains("no-such-file.txt", error);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("UploadFile failed: " + error, vm.Infos.Single());
+            });
+        }
+
+        [Fact]
+        public void UnknownMacroFileIsNotDownloaded()
+        {
+            Run(vm =>
+            {
+                vm.ProgramNo = "O9999";
+                vm.DownloadMacroFileCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Download Macro Error:No macro file O9999", vm.Infos.Single());
+            });
+        }
+
+        [Fact]
+        public void CancelWithNothingRunningFails()
+        {
+            Run(vm =>
+            {
+                vm.CancelCommand.Execute(null);
+                Assert.Equal("Cancel Move Error: No move is running", vm.Infos.Single());
+            });
+        }
+
+        [Fact]
+        public void MoveRowWithAnUnknownAxisFails()
+        {
+            Run(vm =>
+            {
+                vm.MoveCommands[1].Commands = "Q=1";
+                vm.ExecuteCommand.Execute(null);
+                WaitFor(() => vm.MoveCommands.Last().Status == "Success" && vm.ProgramStatus == "ProgExecError");
+                Assert.Equal(new[] { "Success", "Error", "Success", "Success" }, vm.MoveCommands.Select(c => c.Status));
+                Assert.Equal("Unknown axis Q", vm.MoveCommands[1].ErrorInfo);
+            });
+        }
+    }
+}
