@@ -59,7 +59,9 @@ namespace DemoWpfClient.Tests
         }
 
         /// <summary>
-        /// Lets the UI thread work until done is true, for at most ten seconds.
+        /// Lets the UI thread work until done is true, for at most ten seconds. Everything is queued
+        /// at Normal priority: Mono's dispatcher can lose a queued operation of one priority while it
+        /// empties the queue of another.
         /// </summary>
         public static void WaitFor(Func<bool> done)
         {
@@ -68,7 +70,7 @@ namespace DemoWpfClient.Tests
             {
                 Assert.True(DateTime.Now < until, "Timed out");
                 var frame = new DispatcherFrame();
-                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => frame.Continue = false));
+                Dispatcher.CurrentDispatcher.BeginInvoke(DispatcherPriority.Normal, new Action(() => frame.Continue = false));
                 Dispatcher.PushFrame(frame);
                 Thread.Sleep(10);
             }
