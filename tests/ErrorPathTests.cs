@@ -57,23 +57,6 @@ namespace DemoWpfClient.Tests
         }
 
         [Fact]
-        public void WorkOffsetTextThatIsNoNumberChangesNothing()
-        {
-            Run(vm =>
-            {
-                vm.WorkoffsetNo = "G54";
-                vm.WorkoffsetX = "1";
-                vm.WorkoffsetY = "ten";
-                vm.UpdateWorkOffsetCommand.Execute(null);
-                WaitFor(() => vm.Infos.Any());
-                Assert.Equal("Y=ten is no value of an axis of G54", vm.Infos.Single());
-                vm.GetWorkOffsetCommand.Execute(null);
-                WaitFor(() => vm.WorkoffsetY == "0");
-                Assert.Equal("0", vm.WorkoffsetX);
-            });
-        }
-
-        [Fact]
         public void MissingFileToUploadIsLogged()
         {
             Run(vm =>

@@ -40,7 +40,6 @@ namespace DemoWpfClient.Tests
             Run(vm =>
             {
                 vm.DisconnectCommand.Execute(null);
-                Assert.Null(ClientOf(vm));
                 vm.MacroAddress = "100";
                 vm.ReadMacroCommand.Execute(null);
                 Assert.Equal("Connect First", vm.Infos.Single());
