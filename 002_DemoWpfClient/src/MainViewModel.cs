@@ -181,15 +181,15 @@ namespace DemoWpfClient
             }
         }
         /// <summary>
-        /// Implements INotifyPropertyChanged
+        /// The base class's INotifyPropertyChanged event, which the bindings listen to
         /// </summary>
-        public event PropertyChangedEventHandler PropertyChanged;
+        public new event PropertyChangedEventHandler PropertyChanged { add { base.PropertyChanged += value; } remove { base.PropertyChanged -= value; } }
         /// <summary>
         /// CallerMemberName fills in the calling member's name when no argument is given.
         /// </summary>
         protected void OnPropertyChanged([CallerMemberName]string name = null)
         {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(name));
+            RaisePropertyChanged(name);
         }
 
 
@@ -1340,7 +1340,7 @@ namespace DemoWpfClient
                     for (int ri = rowFirst; ri <= rowLast; ri++)
                     {
                         row = sheet.GetRow(ri);
-                        if (row.GetCell(0) != null)
+                        if (row != null && row.GetCell(0) != null)
                         {
                             MoveCommands.Add(new MoveCommandModel
                             {
@@ -1367,7 +1367,7 @@ namespace DemoWpfClient
         private void OnImportMoveCommands()
         {
             WinForm.OpenFileDialog dialog = new WinForm.OpenFileDialog();
-            dialog.Filter = "XLS文件|*.xls";
+            dialog.Filter = "XLSX文件|*.xlsx";
             dialog.RestoreDirectory = true;
             dialog.FilterIndex = 1;
             if (dialog.ShowDialog() == WinForm.DialogResult.OK)
@@ -1464,7 +1464,7 @@ namespace DemoWpfClient
                 find.Status = response.Status.ToString("G");
                 find.ErrorInfo = response.ErrInfo;
             }
-            if (response.Tag == MoveCommands.LastOrDefault().Tag)
+            if (response.Tag == MoveCommands.LastOrDefault()?.Tag)
             {
                 ExecuteStatus = CommandStatus.Success.ToString("G");
             }
