@@ -25,13 +25,47 @@ namespace DemoWpfClient.Tests
         }
 
         [Fact]
-        public void EmptyMacroAddressIsRefused()
+        public void EmptyOrNonNumericInputIsRefused()
         {
             Run(vm =>
             {
                 vm.ReadMacroCommand.Execute(null);
                 Assert.Equal("Input Macro address First!", vm.Infos.Single());
+
+                vm.MacroAddress = "1O0";
+                vm.ReadMacroCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Invalid Macro address!", vm.Infos.Single());
+
+                vm.MacroAddress = "100";
+                vm.MacroValue = "12.5 mm";
+                vm.WriteMacroCommand.Execute(null);
+                WaitFor(() => vm.Infos.Any());
+                Assert.Equal("Invalid Macro Value!", vm.Infos.Single());
+
+                vm.Infos.Clear();
+                vm.SamplingAxis = "1,2,";
+                vm.StartSamplingCommand.Execute(null);
+                Assert.Equal("Invalid Sampling Axis!", vm.Infos.Single());
             });
+        }
+
+        [Fact]
+        public void JobsBeforeConnectAskToConnectFirst()
+        {
+            Run(vm =>
+            {
+                vm.MainProgram = "1234";
+                vm.SetMainProgramCommand.Execute(null);
+                vm.CancelCommand.Execute(null);
+                vm.ReadRotaryCenterCommand.Execute(null);
+                vm.MsgText = "Check the part";
+                vm.SendCommand.Execute(null);
+                vm.WorkoffsetNo = "G55";
+                vm.UpdateWorkOffsetCommand.Execute(null);
+                WaitFor(() => vm.Infos.Count == 5);
+                Assert.All(vm.Infos, i => Assert.Equal("Connect First", i));
+            }, connect: false);
         }
 
         [Fact]

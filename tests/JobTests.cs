@@ -31,6 +31,12 @@ namespace DemoWpfClient.Tests
                 Assert.Equal("MachineIdle", vm.MachineStatus);
                 Assert.Equal("ProgNone", vm.ProgramStatus);
                 Assert.Equal("ToDo", vm.ExecuteStatus);
+
+                // Connecting again stops the first connection's position polling.
+                var polling = vm._cancellationTokenSource;
+                vm.ConnectCommand.Execute(null);
+                Assert.True(polling.IsCancellationRequested);
+                WaitFor(() => vm.AxisItems.Any());
             });
         }
 

@@ -401,7 +401,7 @@ namespace DemoWpfClient
 
         /// <summary>
         /// Comma-separated axis numbers, each parsed as a byte in OnStartSampling, so "1,2,3"
-        /// becomes [1, 2, 3]. An empty entry or a number above 255 throws there.
+        /// becomes [1, 2, 3]. An empty entry or a number above 255 is refused there.
         /// </summary>
         string _SamplingAxis = "1,2,3";
 
@@ -418,12 +418,14 @@ namespace DemoWpfClient
         static NLog.Logger logger = NLog.LogManager.GetCurrentClassLogger();
 
         /// <summary>
-        /// Closes any previous client first, so a reconnect does not keep two channels open. The
-        /// version tuple is read in the order MTM, CNC API, NCGage. AxisItems is replaced only when
-        /// the controller reports at least one axis; an empty reply keeps the old list.
+        /// Closes any previous client and stops its position polling first, so a reconnect does not
+        /// keep two channels or two polling loops open. The version tuple is read in the order MTM,
+        /// CNC API, NCGage. AxisItems is replaced only when the controller reports at least one
+        /// axis; an empty reply keeps the old list.
         /// </summary>
         private async void OnConnect()
         {
+            _cancellationTokenSource?.Cancel();
             if (_client != null)
             {
                 _client.Close();
@@ -519,6 +521,11 @@ namespace DemoWpfClient
         /// </summary>
         private void OnSend()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
             var msgType = this.SelectedMsgType;
             var msgStyle = this.SelectedMsgStyle;
 
@@ -620,8 +627,13 @@ namespace DemoWpfClient
                 return;
             }
 
-            // A non-numeric address makes Convert.ToInt32 throw instead of being logged.
-            var value = await _client.ReadMacro(Convert.ToInt32(MacroAddress));
+            int address;
+            if (!int.TryParse(MacroAddress, out address))
+            {
+                Log("Invalid Macro address!");
+                return;
+            }
+            var value = await _client.ReadMacro(address);
 
             MacroValue = value.ToString();
         }
@@ -643,11 +655,28 @@ namespace DemoWpfClient
                 Log("Input Macro Value First!");
                 return;
             }
-            await _client.WriteMacro(Convert.ToInt32(MacroAddress), Convert.ToDouble(MacroValue));
+            int address;
+            if (!int.TryParse(MacroAddress, out address))
+            {
+                Log("Invalid Macro address!");
+                return;
+            }
+            double value;
+            if (!double.TryParse(MacroValue, out value))
+            {
+                Log("Invalid Macro Value!");
+                return;
+            }
+            await _client.WriteMacro(address, value);
         }
 
         private async void OnSelectMacroFile()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
             var dialog = new OpenFileDialog();
             dialog.Filter = "All Files (*.*)|*.*";
             if (dialog.ShowDialog() == true)
@@ -691,6 +720,11 @@ namespace DemoWpfClient
         }
         private void OnSetMainProgram()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
             if (string.IsNullOrWhiteSpace(_MainProgram))
             {
                 Log("Input Main Program First!");
@@ -730,7 +764,16 @@ namespace DemoWpfClient
                 Log("Connect First");
                 return;
             }
-            var axis = SamplingAxis.Split(',').Select(c => Convert.ToByte(c)).ToList();
+            List<byte> axis;
+            try
+            {
+                axis = SamplingAxis.Split(',').Select(c => Convert.ToByte(c)).ToList();
+            }
+            catch (Exception)
+            {
+                Log("Invalid Sampling Axis!");
+                return;
+            }
             var ret = _client.StartSamplingPosition(SamplingPoints, axis);
             if (ret)
             {
@@ -1185,6 +1228,11 @@ namespace DemoWpfClient
 
         private async void OnUpdateWorkOffset()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
             if (string.IsNullOrWhiteSpace(WorkoffsetNo))
             {
                 Log("Input Workoffset No  First");
@@ -1437,6 +1485,11 @@ namespace DemoWpfClient
         /// </summary>
         private void OnCancel()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
             ExecuteStatus = CommandStatus.Error.ToString("G");
             var response = _client.CancelMove();
             if (response.IsSuccess)
@@ -1472,6 +1525,11 @@ namespace DemoWpfClient
         }
         public void OnReadRotaryCenter()
         {
+            if (_client == null)
+            {
+                Log("Connect First");
+                return;
+            }
 
             if (string.IsNullOrWhiteSpace(RotaryAxisName))
             {
