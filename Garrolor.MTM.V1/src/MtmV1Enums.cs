@@ -5,13 +5,11 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-#region Messages
-#endregion
 
 namespace Garrolor.MTM.V1 {
 
   /// <summary>
-  /// Enumarator for image types
+  /// Enumerator for image types
   /// </summary>
   public enum ImageTypes {
     /// <summary>
@@ -25,7 +23,7 @@ namespace Garrolor.MTM.V1 {
   }
 
   /// <summary>
-  /// Enumarator for interactive types
+  /// Enumerator for interactive types
   /// </summary>
   public enum InteractiveTypes {
     /// <summary>
