@@ -147,7 +147,7 @@ namespace DemoWpfClient.Tests
         {
             Run(vm =>
             {
-                vm.ReadPositonCommand.Execute(null);
+                vm.ReadPositionCommand.Execute(null);
                 WaitFor(() => vm.AxisItems.First() == "1=X:0");
                 Assert.Equal(new[] { "1=X:0", "2=Y:0", "3=Z:0", "4=B:0", "5=C:0" }, vm.AxisItems);
             });
@@ -243,7 +243,7 @@ namespace DemoWpfClient.Tests
             Run(vm =>
             {
                 vm.GetToolsCommand.Execute(null);
-                Assert.Equal(new[] { "1 1 1 OD rough", "2 2 1 OD finish", "7 1 2 Drill 10" }, vm.ToolModels.Select(t => $"{t.RegNo} {t.EdgeNo} {t.TurrentNo} {t.Comment}"));
+                Assert.Equal(new[] { "1 1 1 OD rough", "2 2 1 OD finish", "7 1 2 Drill 10" }, vm.ToolModels.Select(t => $"{t.RegNo} {t.EdgeNo} {t.TurretNo} {t.Comment}"));
                 vm.SelectToolModel = vm.ToolModels[1];
                 WaitFor(() => vm.OffsetNo2NoseZA != string.Empty);
                 Assert.Equal(new[] { "3", "3.1", "3.2", "3.3", "3.4", "3.5", "3.6", "3.7" }, new[] { vm.OffsetNo1, vm.OffsetNo1OffsetXA, vm.OffsetNo1OffsetZA, vm.OffsetNo1OffsetYIA, vm.OffsetNo1WearXA, vm.OffsetNo1WearZA, vm.OffsetNo1NoseXA, vm.OffsetNo1NoseZA });
@@ -320,7 +320,7 @@ namespace DemoWpfClient.Tests
                 Assert.All(vm.MoveCommands, c => Assert.Equal("Success", c.Status));
                 WaitFor(() => vm.ProgramStatus == "ProgExecSuccess" && vm.MachineStatus == "MachineIdle");
                 Assert.Equal("Success", vm.ExecuteStatus);
-                vm.ReadPositonCommand.Execute(null);
+                vm.ReadPositionCommand.Execute(null);
                 WaitFor(() => vm.AxisItems.First().StartsWith("1="));
                 Assert.Equal(new[] { "1=X:7.5", "2=Y:4", "3=Z:0", "4=B:90", "5=C:45" }, vm.AxisItems);
             });

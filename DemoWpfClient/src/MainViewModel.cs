@@ -47,7 +47,7 @@ namespace DemoWpfClient
             ReadSamplingCommand = new RelayCommand(OnReadSampling, () => _ncmStatus == NCMStatus.Running);
             ReadSamplingCircleCommand = new RelayCommand(OnReadSamplingCircle, () => _ncmStatus == NCMStatus.Running);
             StopSamplingCommand = new RelayCommand(OnStopSampling, () => _ncmStatus == NCMStatus.Completed);
-            ReadPositonCommand = new RelayCommand(OnReadPosition);
+            ReadPositionCommand = new RelayCommand(OnReadPosition);
             GetActiveWorkOffsetCommand = new RelayCommand(OnGetActiveWorkOffset);
             GetWorkOffsetCommand = new RelayCommand(OnGetWorkOffset);
             UpdateWorkOffsetCommand = new RelayCommand(OnUpdateWorkOffset);
@@ -58,7 +58,7 @@ namespace DemoWpfClient
             CalibrationCommand = new RelayCommand(OnCalibration);
             ToolModels = new ObservableCollection<ToolModel>();
             UploadPDFReportFileCommand = new RelayCommand(OnUploadPDFReportFile);
-            UplodProgramAreaImgeCommand = new RelayCommand(OnUploadProgramAreaImage);
+            UploadProgramAreaImageCommand = new RelayCommand(OnUploadProgramAreaImage);
             UploadXMDFFileCommand = new RelayCommand(OnUploadXMDFFile);
             UploadImageToSummaryAreaCommand = new RelayCommand(OnUploadImageToSummaryArea);
             UploadDatFileCommand = new RelayCommand(OnUploadDatFile);
@@ -117,7 +117,7 @@ namespace DemoWpfClient
         public string MsgInputName { get { return _MsgInputName; } set { this.Set(() => this.MsgInputName, ref _MsgInputName, value); } }
 
         public uint PostureNumber { get { return _PostureNumber; } set { this.Set(() => this.PostureNumber, ref _PostureNumber, value); } }
-        public uint TurrentNumber { get { return _TurrentNumber; } set { this.Set(() => this.TurrentNumber, ref _TurrentNumber, value); } }
+        public uint TurretNumber { get { return _TurretNumber; } set { this.Set(() => this.TurretNumber, ref _TurretNumber, value); } }
 
         public string ToolTableType { get { return _ToolTableType; } set { this.Set(() => this.ToolTableType, ref _ToolTableType, value); } }
 
@@ -298,7 +298,7 @@ namespace DemoWpfClient
         public RelayCommand ReadSamplingCommand { get; private set; }
         public RelayCommand ReadSamplingCircleCommand { get; private set; }
         public RelayCommand StopSamplingCommand { get; private set; }
-        public RelayCommand ReadPositonCommand { get; private set; }
+        public RelayCommand ReadPositionCommand { get; private set; }
 
 
         public RelayCommand GetToolNumberCommand { get; private set; }
@@ -309,7 +309,7 @@ namespace DemoWpfClient
 
         public RelayCommand UploadPDFReportFileCommand { get; private set; }
 
-        public RelayCommand UplodProgramAreaImgeCommand { get; private set; }
+        public RelayCommand UploadProgramAreaImageCommand { get; private set; }
 
         public RelayCommand UploadXMDFFileCommand { get; private set; }
 
@@ -330,7 +330,7 @@ namespace DemoWpfClient
         public RelayCommand CancelCommand { get; private set; }
         DemoClient _client { get; set; }
 
-        uint _TurrentNumber;
+        uint _TurretNumber;
         ObservableCollection<Message> _messages;
 
         MsgType _selectedMsgType;
@@ -962,7 +962,7 @@ namespace DemoWpfClient
             // The result of TryParse is not checked; an empty or unknown table type leaves
             // tableType at its default value of 0.
             Enum.TryParse(ToolTableType, out tableType);
-            var ret = await _client.SetToolOffset(ToolOffsetNumber, tableType, EdgeNumber, PostureNumber, TurrentNumber, ToolOffsetType, ToolOffsetValue);
+            var ret = await _client.SetToolOffset(ToolOffsetNumber, tableType, EdgeNumber, PostureNumber, TurretNumber, ToolOffsetType, ToolOffsetValue);
 
             if (ret)
             {
@@ -989,7 +989,7 @@ namespace DemoWpfClient
             }
             ToolTableType tableType;
             Enum.TryParse(ToolTableType, out tableType);
-            var toolOffset = await _client.GetToolOffset(ToolOffsetNumber, tableType, EdgeNumber, PostureNumber, TurrentNumber);
+            var toolOffset = await _client.GetToolOffset(ToolOffsetNumber, tableType, EdgeNumber, PostureNumber, TurretNumber);
 
             toolOffset.ForEach(c =>
             {
@@ -1020,7 +1020,7 @@ namespace DemoWpfClient
                     var tool = _client.OkumaLatheGetMountedTurretNo(regNo);
 
                     var comment = _client.OkumaLatheGetToolComment(regNo);
-                    ToolModels.Add(new ToolModel { RegNo = (int)regNo, EdgeNo = (int)edgeNo, Comment = comment, TurrentNo = tool });
+                    ToolModels.Add(new ToolModel { RegNo = (int)regNo, EdgeNo = (int)edgeNo, Comment = comment, TurretNo = tool });
                 }
                 index++;
             }
@@ -1049,7 +1049,7 @@ namespace DemoWpfClient
 
             // Edge and posture are fixed at 1 here, unlike OnGetToolOffset, which uses the bound
             // values.
-            var toolOffset1 = await _client.GetToolOffset(offsetNo1.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurrentNo);
+            var toolOffset1 = await _client.GetToolOffset(offsetNo1.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurretNo);
 
             toolOffset1.ForEach(s =>
             {
@@ -1085,7 +1085,7 @@ namespace DemoWpfClient
             });
 
 
-            var toolOffset2 = await _client.GetToolOffset(offsetNo2.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurrentNo);
+            var toolOffset2 = await _client.GetToolOffset(offsetNo2.ToString(), Garrolor.MTM.V1.ToolTableType.OsplatheTool, 1, 1, (uint)tool.TurretNo);
 
             toolOffset2.ForEach(s =>
             {

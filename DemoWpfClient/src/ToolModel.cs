@@ -16,7 +16,7 @@ namespace DemoWpfClient
         /// Comment starts null until assigned.
         /// </summary>
         private string _Comment;
-        private int _TurrentNo;
+        private int _TurretNo;
 
         public int RegNo
         {
@@ -36,10 +36,10 @@ namespace DemoWpfClient
             set { this.Set(() => this.Comment, ref _Comment, value); }
         }
 
-        public int TurrentNo
+        public int TurretNo
         {
-            get { return _TurrentNo; }
-            set { this.Set(() => this.TurrentNo, ref _TurrentNo, value); }
+            get { return _TurretNo; }
+            set { this.Set(() => this.TurretNo, ref _TurretNo, value); }
         }
     }
 }
