@@ -68,10 +68,10 @@ namespace DemoWpfClient
             MoveCommands = new ObservableCollection<MoveCommandModel>();
             ReadRotaryCenterCommand = new RelayCommand(OnReadRotaryCenter);
             //读取默认命令
-            var dir = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Commands.xlsx");
+            var filePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Commands.xlsx");
             // MoveCommands is created above because ImportExcel clears it first. A missing
             // Commands.xlsx is logged and leaves the list empty rather than stopping startup.
-            ImportExcel(dir);
+            ImportExcel(filePath);
 
             MsgTypes = new ObservableCollection<MsgType>(new[] {
                 MsgType.Message, MsgType.Input, MsgType.InfoOnly, MsgType.OkNo
@@ -409,7 +409,7 @@ namespace DemoWpfClient
 
         string _RotaryAxisName = "C";
 
-        public Task _machineStatusTask;
+        public Task _readPositionTask;
         public CancellationTokenSource _cancellationTokenSource;
 
         CancellationTokenSource _readSamplingCts;
@@ -473,7 +473,7 @@ namespace DemoWpfClient
             _cancellationTokenSource = new CancellationTokenSource();
             // ReadPosition is async void, so this task completes at the loop's first await and
             // does not track the loop; the loop stops when the token is cancelled.
-            _machineStatusTask = Task.Run(() =>
+            _readPositionTask = Task.Run(() =>
             {
                 ReadPosition(_cancellationTokenSource.Token);
             });
@@ -1017,10 +1017,10 @@ namespace DemoWpfClient
                 if (regNo > 0)
                 {
                     var edgeNo = _client.OkumaLatheGetCuttingEdgeNumber(index + 1);
-                    var tool = _client.OkumaLatheGetMountedTurretNo(regNo);
+                    var turretNo = _client.OkumaLatheGetMountedTurretNo(regNo);
 
                     var comment = _client.OkumaLatheGetToolComment(regNo);
-                    ToolModels.Add(new ToolModel { RegNo = (int)regNo, EdgeNo = (int)edgeNo, Comment = comment, TurretNo = tool });
+                    ToolModels.Add(new ToolModel { RegNo = (int)regNo, EdgeNo = (int)edgeNo, Comment = comment, TurretNo = turretNo });
                 }
                 index++;
             }
