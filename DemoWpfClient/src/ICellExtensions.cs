@@ -34,7 +34,7 @@ namespace DemoWpfClient
                     }
 
                 case CellType.String:
-                    return item.StringCellValue.ToString().Trim();
+                    return item.StringCellValue.Trim();
 
                 case CellType.Formula:
                     // Formula cells use the type of the last cached result and are not
@@ -55,7 +55,7 @@ namespace DemoWpfClient
                             // Unlike plain text cells, formula text is not trimmed.
                             if (!string.IsNullOrEmpty(item.StringCellValue))
                             {
-                                return item.StringCellValue.ToString();
+                                return item.StringCellValue;
                             }
                             else
                             {

@@ -62,7 +62,7 @@ namespace DemoWpfClient
             UploadXMDFFileCommand = new RelayCommand(OnUploadXMDFFile);
             UploadImageToSummaryAreaCommand = new RelayCommand(OnUploadImageToSummaryArea);
             UploadDatFileCommand = new RelayCommand(OnUploadDatFile);
-            ImportMoveCommands = new RelayCommand(OnImportMoveCommands); ;
+            ImportMoveCommands = new RelayCommand(OnImportMoveCommands);
             ExecuteCommand = new RelayCommand(OnExecute);
             CancelCommand = new RelayCommand(OnCancel);
             MoveCommands = new ObservableCollection<MoveCommandModel>();
@@ -531,7 +531,7 @@ namespace DemoWpfClient
 
             if (string.IsNullOrEmpty(this.MsgText))
             {
-                Console.WriteLine($"Failed to send message. MessageText cannot be empty");
+                Console.WriteLine("Failed to send message. MessageText cannot be empty");
                 return;
             }
             if (msgType == MsgType.Input && string.IsNullOrEmpty(MsgInputName))
@@ -550,7 +550,7 @@ namespace DemoWpfClient
             }
             else
             {
-                Console.WriteLine($"Failed to send message. ErrInfo=" + errInfo);
+                Console.WriteLine("Failed to send message. ErrInfo=" + errInfo);
             }
         }
 
@@ -1318,7 +1318,7 @@ namespace DemoWpfClient
             {
                 // No result is inspected here; the message only marks that the await finished.
                 await _client.UploadPRGPreviews(dialog.FileName, ImageTypes.Png);
-                Log($"Complete upload Image to Program Area");
+                Log("Complete upload Image to Program Area");
             }
         }
         private async void OnUploadPDFReportFile()
@@ -1381,13 +1381,11 @@ namespace DemoWpfClient
                     int rowFirst = sheet.FirstRowNum;
                     int rowLast = sheet.LastRowNum;
 
-                    var row = sheet.GetRow(rowFirst);
-
                     rowFirst = rowFirst + 1;
 
                     for (int ri = rowFirst; ri <= rowLast; ri++)
                     {
-                        row = sheet.GetRow(ri);
+                        var row = sheet.GetRow(ri);
                         if (row != null && row.GetCell(0) != null)
                         {
                             MoveCommands.Add(new MoveCommandModel
@@ -1448,7 +1446,7 @@ namespace DemoWpfClient
                 List<MoveCommand> moveCommands = new List<MoveCommand>();
                 foreach (var mc in MoveCommands)
                 {
-                    mc.Status = CommandStatus.ToDo.ToString("G"); ;
+                    mc.Status = CommandStatus.ToDo.ToString("G");
                     mc.ErrorInfo = string.Empty;
 
                     MoveType moveType = (MoveType)Enum.Parse(typeof(MoveType), mc.MoveType);
@@ -1498,7 +1496,7 @@ namespace DemoWpfClient
             }
             else
             {
-                Log($"Cancel Move Error: " + response.ErrInfo);
+                Log("Cancel Move Error: " + response.ErrInfo);
             }
 
 
@@ -1544,7 +1542,7 @@ namespace DemoWpfClient
             }
             else
             {
-                Log($"Read Rotary Center Failure: " + response.ErrInfo);
+                Log("Read Rotary Center Failure: " + response.ErrInfo);
             }
         }
 
