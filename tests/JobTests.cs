@@ -244,7 +244,7 @@ namespace DemoWpfClient.Tests
             {
                 vm.GetToolsCommand.Execute(null);
                 Assert.Equal(new[] { "1 1 1 OD rough", "2 2 1 OD finish", "7 1 2 Drill 10" }, vm.ToolModels.Select(t => $"{t.RegNo} {t.EdgeNo} {t.TurretNo} {t.Comment}"));
-                vm.SelectToolModel = vm.ToolModels[1];
+                vm.SelectedToolModel = vm.ToolModels[1];
                 WaitFor(() => vm.OffsetNo2NoseZA != string.Empty);
                 Assert.Equal(new[] { "3", "3.1", "3.2", "3.3", "3.4", "3.5", "3.6", "3.7" }, new[] { vm.OffsetNo1, vm.OffsetNo1OffsetXA, vm.OffsetNo1OffsetZA, vm.OffsetNo1OffsetYIA, vm.OffsetNo1WearXA, vm.OffsetNo1WearZA, vm.OffsetNo1NoseXA, vm.OffsetNo1NoseZA });
                 Assert.Equal(new[] { "4", "4.1", "4.2", "4.3", "4.4", "4.5", "4.6", "4.7" }, new[] { vm.OffsetNo2, vm.OffsetNo2OffsetXA, vm.OffsetNo2OffsetZA, vm.OffsetNo2OffsetYIA, vm.OffsetNo2WearXA, vm.OffsetNo2WearZA, vm.OffsetNo2NoseXA, vm.OffsetNo2NoseZA });

@@ -212,12 +212,12 @@ namespace DemoWpfClient
         public double ToolOffsetValue { get { return _ToolOffsetValue; } set { this.Set(() => this.ToolOffsetValue, ref _ToolOffsetValue, value); } }
         public ObservableCollection<ToolModel> ToolModels { get; set; }
 
-        public ToolModel SelectToolModel
+        public ToolModel SelectedToolModel
         {
-            get { return _SelectToolModel; }
+            get { return _SelectedToolModel; }
             // OnSelectModel is async void, so the setter returns before the offsets for the new
             // tool have been read.
-            set { this.Set(() => this.SelectToolModel, ref _SelectToolModel, value); OnSelectModel(value); }
+            set { this.Set(() => this.SelectedToolModel, ref _SelectedToolModel, value); OnSelectModel(value); }
         }
 
 
@@ -336,7 +336,7 @@ namespace DemoWpfClient
         MsgType _selectedMsgType;
         MsgStyle _selectedMsgStyle;
         double _ToolOffsetValue;
-        ToolModel _SelectToolModel;
+        ToolModel _SelectedToolModel;
         NCMStatus _ncmStatus;
         string _ExecuteStatus;
         /// <summary>
